@@ -81,9 +81,13 @@ namespace MeshManip.Tests {
         }
 
         public static string Write(byte[] bytes) {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".msh");
+            string path = NewPath();
             File.WriteAllBytes(path, bytes);
             return path;
+        }
+
+        public static string NewPath() {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".msh");
         }
 
         // A shown MeshForm with the files read as the command line reads them.
@@ -135,15 +139,26 @@ namespace MeshManip.Tests {
             });
         }
 
-        // Runs 'action'; each modal form it opens is closed with OK, a file dialog given 'fileName' first.
-        public static List<string> Dialogs(Action action, string fileName = null) {
+        // File > Save As... on 'node', the file dialog answered with 'path'; returns the message boxes shown.
+        public static List<string> SaveAs(MeshForm form, TreeNode node, string path) {
+            Get<SaveFileDialog>(form, "saveFileDialog1").FileName = path;
+            return Click(form, node, "saveAsToolStripMenuItem");
+        }
+
+        // Runs 'action'; each modal form it opens is closed with OK, a file dialog with its Save or Open button.
+        public static List<string> Dialogs(Action action) {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) => {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) {
+                                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) {
                     FieldInfo text = open.GetType().GetField("msgbox_text", Any);
                     if (text != null)
                         texts.Add((string)text.GetValue(open));
+                    Button accept = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+                    if (accept != null) {
+                        accept.PerformClick();
+                        continue;
+                    }
                     open.DialogResult = DialogResult.OK;
                     open.Close();
                 }
