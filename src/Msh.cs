@@ -788,13 +788,12 @@ namespace MeshManip {
             tFlag |= (byte)(mesh.flag2     ? 0x02 : 0);
             tFlag |= (byte)(mesh.hasWeights ? 0x01 : 0);
             bw.Write(tFlag);
+            tFlag = 0;
             tFlag |= (byte)(mesh.flag8b ? 0x08 : 0);
             tFlag |= (byte)(mesh.flag4b ? 0x04 : 0);
             tFlag |= (byte)(mesh.flag2b ? 0x02 : 0);
-            if (mesh.hasLightmap)
-                bw.Write((byte)1);
-            else
-                bw.Write((byte)0);
+            tFlag |= (byte)(mesh.hasLightmap ? 0x01 : 0);
+            bw.Write(tFlag);
             bw.Write(mesh.u0);
             //Optional variables here
             if (mesh.grouped)
@@ -917,6 +916,7 @@ namespace MeshManip {
                     bw.Write(materials[i].specular);
                     //u2
                     tFlag = 0;
+                    tFlag |= (byte)(materials[i].alphaNotCombined ? 0x04 : 0);
                     tFlag |= (byte)(materials[i].textureForShadow ? 0x02 : 0);
                     tFlag |= (byte)(materials[i].visibleBothSides ? 0x01 : 0);
                     bw.Write(tFlag);

@@ -90,6 +90,13 @@ namespace MeshManip.Tests {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".msh");
         }
 
+        // The msh at 'path' as Msh reads it, which must show no message.
+        public static Msh Read(string path) {
+            Msh msh = null;
+            Assert.Empty(Dialogs(() => msh = new Msh(path)));
+            return msh;
+        }
+
         // A shown MeshForm with the files read as the command line reads them.
         public static MeshForm Open(params string[] files) {
             var form = new MeshForm();

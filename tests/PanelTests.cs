@@ -20,7 +20,7 @@ namespace MeshManip.Tests {
             Assert.Equal("Bones (6) 6", Harness.Node(form, 0, "Bones").Text);
             string saved = Harness.NewPath();
             Assert.Empty(Harness.SaveAs(form, file, saved));
-            Assert.Equal(names, new Msh(saved).bones.Select(b => Msh.StrFromByteArray(b.name)));
+            Assert.Equal(names, Harness.Read(saved).bones.Select(b => Msh.StrFromByteArray(b.name)));
         }
     }
 }

@@ -608,7 +608,10 @@ namespace MeshManip
 
                     mshData[tn.Index].rooms.CopyTo(row, 0);
                     for (int i = mshData[tn.Index].rooms.Length; i < i2; i++)
+                    {
                         row[i] = new Msh.Room();
+                        row[i].name = new byte[32];
+                    }
                     
                     mshData[tn.Index].rooms = row;
                 }

@@ -1,0 +1,41 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MeshManip.Tests {
+    public class SaveTests {
+        [Fact]
+        public void AnUneditedFileIsSavedByteForByte() {
+            string original = Harness.MshFile();
+            MeshForm form = Harness.Open(original);
+            string saved = Harness.NewPath();
+
+            Assert.Empty(Harness.SaveAs(form, Harness.Node(form, 0, "Groups", "Group 1", "Meshes", "Mesh 0"), saved));
+
+            Assert.Equal(File.ReadAllBytes(original), File.ReadAllBytes(saved));
+        }
+
+        [Fact]
+        public void SavingWithNothingSelectedAsksForAMsh() {
+            MeshForm form = Harness.Open(Harness.MshFile());
+
+            Assert.Equal(new[] { "Select a msh to save" }, Harness.Click(form, "saveAsToolStripMenuItem"));
+        }
+
+        [Fact]
+        public void AMshWhoseRoomCountWasRaisedSavesWhole() {
+            MeshForm form = Harness.Open(Harness.MshFile());
+            TreeNode file = Harness.Tree(form).Nodes[0];
+            Harness.Click(form, file, "modifyToolStripMenuItem");
+            Harness.Get<TextBox>(form, "roomCount").Text = "2";
+            Harness.Click(form, "basicUpdate");
+            string saved = Harness.NewPath();
+
+            Assert.Empty(Harness.SaveAs(form, file, saved));
+
+            Msh read = Harness.Read(saved);
+            Assert.Equal(2, read.rooms.Length);
+            Assert.Equal("hall", Msh.StrFromByteArray(read.rooms[0].name));
+        }
+    }
+}
