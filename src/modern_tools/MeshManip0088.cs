@@ -149,7 +149,7 @@ namespace MeshManip
             board.baseType = t.baseType;
             
             // If this node is a Mesh, then get the Group index too.
-            if ((t.baseType == 11) && (t.subType == 2))
+            if ((t.baseType == 11) && (t.subType == 3))
             {
                 TreeNode groupNode = tn.Parent.Parent;
                 board.index2 = groupNode.Index;
