@@ -14,14 +14,14 @@ namespace MeshManip.Tests {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         // A msh written the way Msh reads it: 2 images, 2 materials, a binding and a floor, 1 room, 2 groups of one
-        // mesh each (its material is its group's index, its vertices lie at (0,0,0) and (2,2,2)), 3 bones "root",
-        // "arm_l" at (-1,0,0), "arm_r" at (2,2,2) and weights (with bones: each vertex on weightBone alone), group names
-        // (with names), 1 anchor, a deform group, 1 transform and 1 submesh name.
+        // mesh each (its material is its group's index, its vertices lie at (0,0,0) and (2,2,2)), group names (with
+        // names), 1 anchor, 1 transform and 1 submesh name; with bones, 3 bones "root", "arm_l" at (-1,0,0) and "arm_r"
+        // at (2,1,1), weights that put each vertex on weightBone alone, and a deform group.
         public static string MshFile(bool bones = true, bool names = true, byte weightBone = 1) {
             var ms = new MemoryStream();
             var w = new BinaryWriter(ms);
             w.Write(10); w.Write(2); w.Write(2); w.Write(2);
-            w.Write(new byte[] { (byte)(bones ? 1 : 0), (byte)(names ? 1 : 0), 1, 1, 0, 0x80, 0xC3, 0 });
+            w.Write(new byte[] { (byte)(bones ? 1 : 0), (byte)(names ? 1 : 0), 1, 1, 0, (byte)(bones ? 0x80 : 0), 0xC3, 0 });
             w.Write(1); w.Write(1); w.Write(1); // transforms, submeshes, rooms
             w.Write(Name("tex0.tga")); w.Write(Name("tex1.tga"));
             for (int i = 0; i < 2; i++)
@@ -49,21 +49,23 @@ namespace MeshManip.Tests {
             }
             if (bones) {
                 w.Write(6); w.Write(3);
-                Bone(w, "root", -1, 0, 0); Bone(w, "arm_l", 0, -1, 0); Bone(w, "arm_r", 0, 2, 2);
+                Bone(w, "root", -1, 0, 0); Bone(w, "arm_l", 0, -1, 0); Bone(w, "arm_r", 0, 2, 1);
             }
             if (names) {
                 w.Write(Name("body")); w.Write(Name("head"));
             }
             w.Write(Name("hand"));
             for (int j = 0; j < 12; j++) w.Write(j * 0.5f);
-            w.Write(84); w.Write((short)1); w.Write((short)0); w.Write(new byte[32]); w.Write(new byte[4]);
-            w.Write(1); w.Write(new byte[20]); w.Write(new byte[12]); // deform group
+            if (bones) {
+                w.Write(84); w.Write((short)1); w.Write((short)0); w.Write(new byte[32]); w.Write(new byte[4]);
+                w.Write(1); w.Write(new byte[20]); w.Write(new byte[12]);
+            }
             w.Write(0); w.Write(new byte[36 + 13 + 13]); // transform
             w.Write(Name("sub"));
             return Write(ms.ToArray());
         }
 
-        public static byte[] Name(string s) {
+        static byte[] Name(string s) {
             byte[] b = new byte[32];
             Encoding.ASCII.GetBytes(s).CopyTo(b, 0);
             return b;
@@ -137,13 +139,18 @@ namespace MeshManip.Tests {
         public static List<string> Click(MeshForm form, params string[] controls) {
             return Dialogs(() => {
                 foreach (string name in controls) {
-                    object c = form.GetType().GetField(name, Any).GetValue(form);
+                    object c = Get<object>(form, name);
                     if (c is ToolStripItem)
                         ((ToolStripItem)c).PerformClick();
                     else
-                        typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
+                        Raise((Control)c, "OnClick", EventArgs.Empty);
                 }
             });
+        }
+
+        // Raises a control's event through its On... method, as Windows Forms does.
+        public static void Raise(Control control, string method, EventArgs e) {
+            typeof(Control).GetMethod(method, Any).Invoke(control, new object[] { e });
         }
 
         // File > Save As... on 'node', the file dialog answered with 'path'; returns the message boxes shown.

@@ -1,17 +1,50 @@
-using System.IO;
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace MeshManip.Tests {
     public class PanelTests {
+        static T Get<T>(MeshForm form, string field) {
+            return Harness.Get<T>(form, field);
+        }
+
+        // Edit > Modify on the node reached by 'path' in the first file.
+        static MeshForm Modify(string file, params string[] path) {
+            MeshForm form = Harness.Open(file);
+            Harness.Click(form, Harness.Node(form, 0, path), "modifyToolStripMenuItem");
+            return form;
+        }
+
+        [Fact]
+        public void TheBasicPanelSetsFlagsAndCreatesWhatIsTurnedOn() {
+            MeshForm form = Modify(Harness.MshFile(bones: false));
+            Get<CheckBox>(form, "basicHideHead").Checked = true;
+            Get<CheckBox>(form, "basicHasWall").Checked = true;
+            Get<CheckBox>(form, "basicHasDeformGroup").Checked = true;
+            Get<TextBox>(form, "transformCount").Text = "3";
+            Get<TextBox>(form, "basicAnchorCount").Text = "2";
+            Get<TextBox>(form, "roomCount").Text = "many";
+            Harness.Click(form, "basicUpdate");
+            string saved = Harness.NewPath();
+            Assert.Empty(Harness.SaveAs(form, Harness.Tree(form).Nodes[0], saved));
+
+            Msh read = Harness.Read(saved);
+            Assert.True(read.hideHead);
+            Assert.Equal(0, read.wall.vertexCount);
+            Assert.Equal(new byte[32], read.deformGroup.u0);
+            Assert.Equal(3, read.transforms.Length);
+            Assert.Equal(new[] { "hand", "" }, read.anchors.Select(a => Msh.StrFromByteArray(a.name)));
+            Assert.Equal(0, read.roomCount);
+            Assert.Contains("Wall", Harness.Tree(form).Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
         [Fact]
         public void TurningBonesOnLoadsTheDefaultSkeleton() {
-            MeshForm form = Harness.Open(Harness.MshFile(bones: false));
+            MeshForm form = Modify(Harness.MshFile(bones: false));
             TreeNode file = Harness.Tree(form).Nodes[0];
-            Harness.Click(form, file, "modifyToolStripMenuItem");
 
-            Harness.Get<CheckBox>(form, "basicHasBones").Checked = true;
+            Get<CheckBox>(form, "basicHasBones").Checked = true;
             Harness.Click(form, "basicUpdate");
 
             string[] names = { "root", "spine", "arm_l", "arm_r", "leg_l", "leg_r" };
@@ -21,6 +54,161 @@ namespace MeshManip.Tests {
             string saved = Harness.NewPath();
             Assert.Empty(Harness.SaveAs(form, file, saved));
             Assert.Equal(names, Harness.Read(saved).bones.Select(b => Msh.StrFromByteArray(b.name)));
+        }
+
+        [Fact]
+        public void ImagesAreRenamedAddedAndLongNamesRefused() {
+            MeshForm form = Modify(Harness.MshFile(), "Images");
+            var list = Get<ListBox>(form, "imageList");
+            var name = Get<TextBox>(form, "imageName");
+
+            list.SelectedIndex = 1;
+            Assert.Equal("tex1.tga", name.Text);
+            name.Text = "stone.tga";
+            Harness.Click(form, "imageUpdate");
+            list.SelectedIndex = 2;
+            name.Text = "new.tga";
+            Harness.Click(form, "imageUpdate");
+            list.SelectedIndex = 0;
+            name.Text = new string('x', 33);
+            var shown = Harness.Click(form, "imageUpdate");
+
+            Assert.Equal(new[] { "Error: Image file name too long, 32 characters max." }, shown);
+            Msh msh = Harness.Msh(form, 0);
+            Assert.Equal(new[] { "tex0.tga", "stone.tga", "new.tga" }, msh.textureNames.Select(Msh.StrFromByteArray));
+            Assert.Equal("Images (3)", Harness.Node(form, 0, "Images").Text);
+        }
+
+        [Fact]
+        public void EveryMaterialFieldIsShownAndWrittenBackAndNewAddsOne() {
+            MeshForm form = Modify(Harness.MshFile(), "Materials");
+            var list = Get<ListBox>(form, "materialList");
+            Msh msh = Harness.Msh(form, 0);
+            Msh.Material before = msh.materials[1];
+
+            list.SelectedIndex = 1;
+            Assert.Equal(2, Get<ComboBox>(form, "lightmapCombo").SelectedIndex); // 255: "None"
+            Assert.Equal(200, Get<NumericUpDown>(form, "materialFlatMapAlpha").Value);
+            Harness.Click(form, "materialUpdate");
+            Assert.Equal(before, msh.materials[1]);
+
+            Get<CheckBox>(form, "materialAlphaNotCombined").Checked = false;
+            Get<NumericUpDown>(form, "materialScrollUp").Value = 9;
+            Get<ComboBox>(form, "diffuseCombo").SelectedIndex = 2;
+            Harness.Click(form, "materialUpdate");
+            Assert.False(msh.materials[1].alphaNotCombined);
+            Assert.Equal(9, msh.materials[1].scrollUp);
+            Assert.Equal(255, msh.materials[1].diffuse);
+
+            list.SelectedIndex = 2;
+            Assert.False(Get<CheckBox>(form, "materialAlpha").Checked);
+            Get<ComboBox>(form, "environmentCombo").SelectedIndex = 1;
+            Harness.Click(form, "materialUpdate");
+            Assert.Equal(3, msh.materialCount);
+            Assert.Equal(1, msh.materials[2].environment);
+        }
+
+        [Fact]
+        public void AGroupIsRenamed() {
+            MeshForm form = Modify(Harness.MshFile(), "Groups");
+            Get<ListBox>(form, "groupNameList").SelectedIndex = 1;
+            Assert.Equal("head", Get<TextBox>(form, "groupNameName").Text);
+
+            Get<TextBox>(form, "groupNameName").Text = "hat";
+            Assert.Empty(Harness.Click(form, "groupNameUpdate"));
+
+            Assert.Equal("Group 1 hat", Harness.Node(form, 0, "Groups", "Group 1").Text);
+        }
+
+        [Fact]
+        public void RenamingAGroupWithoutNameFlagsWarnsThatItWillNotBeSaved() {
+            MeshForm form = Modify(Harness.MshFile(names: false), "Groups");
+            Get<TextBox>(form, "groupNameName").Text = "hat";
+
+            var shown = Harness.Click(form, "groupNameUpdate");
+
+            Assert.StartsWith("Warning: You have entered a name, but neither the hasNames nor the hasNames2", Assert.Single(shown));
+        }
+
+        [Fact]
+        public void AnAnchorsNameAndPositionsAreWrittenBack() {
+            MeshForm form = Modify(Harness.MshFile(), "Anchors");
+            Assert.Equal("3.5", Get<TextBox>(form, "anchorPos21").Text);
+
+            Get<TextBox>(form, "anchorName").Text = "grip";
+            Get<TextBox>(form, "anchorPos21").Text = "-4.25";
+            Harness.Click(form, "anchorUpdate");
+
+            Msh.Anchor anchor = Harness.Msh(form, 0).anchors[0];
+            Assert.Equal("grip", Msh.StrFromByteArray(anchor.name));
+            Assert.Equal(-4.25f, anchor.position[2][1]);
+            Assert.Equal(5.5f, anchor.position[3][2]);
+        }
+
+        [Fact]
+        public void TheVertexPanelShowsAndWritesAVertexsWeights() {
+            MeshForm form = Modify(Harness.MshFile(), "Groups", "Group 1", "Meshes", "Mesh 0", "Vertex Count");
+            Get<NumericUpDown>(form, "vertexVertexID").Value = 1;
+            Assert.Equal("2", Get<TextBox>(form, "vertexPosX").Text);
+            Assert.Equal(1, Get<ListBox>(form, "vertexBone1").SelectedIndex);
+
+            Get<ListBox>(form, "vertexBone2").SelectedIndex = 2;
+            Get<TextBox>(form, "vertexStrength1").Text = "0.5";
+            Get<TextBox>(form, "vertexStrength2").Text = "0.5";
+            Assert.Empty(Harness.Click(form, "vertexUpdate"));
+
+            Msh.Weight weight = Harness.Msh(form, 0).groups[1].meshes[0].weights[1];
+            Assert.Equal(new byte[] { 1, 2, 0, 0 }, weight.boneID);
+            Assert.Equal(new[] { 0.5f, 0.5f, 0, 0 }, weight.strength);
+        }
+
+        [Fact]
+        public void StrengthsThatDoNotAddToOneAreSummedAndWarnedAbout() {
+            MeshForm form = Modify(Harness.MshFile(), "Groups", "Group 0", "Meshes", "Mesh 0", "Vertex Count");
+            Get<TextBox>(form, "vertexStrength1").Text = "0.5";
+            Get<TextBox>(form, "vertexStrength3").Text = "0.25";
+
+            Harness.Click(form, "vertexCalcStrengths");
+            Assert.Equal("0.75", Get<TextBox>(form, "vertexStrengthSum").Text);
+            var shown = Harness.Click(form, "vertexUpdate");
+
+            Assert.StartsWith("Warning: Your Bone Strengths don't add very closely to 1", Assert.Single(shown));
+            Assert.Equal(0.25f, Harness.Msh(form, 0).groups[0].meshes[0].weights[0].strength[2]);
+        }
+
+        [Fact]
+        public void ThePositionSearchPicksTheClosestVertexOrSaysNothingIsClose() {
+            MeshForm form = Modify(Harness.MshFile(), "Groups", "Group 0", "Meshes", "Mesh 0", "Vertex Count");
+            Get<TextBox>(form, "vertexPosX").Text = "1.8";
+            Get<TextBox>(form, "vertexPosY").Text = "2";
+            Get<TextBox>(form, "vertexPosZ").Text = "2.1";
+            Assert.Empty(Harness.Click(form, "button1"));
+            Assert.Equal(1, Get<NumericUpDown>(form, "vertexVertexID").Value);
+
+            Get<TextBox>(form, "vertexPosX").Text = "9";
+            var shown = Harness.Click(form, "button1");
+
+            Assert.Equal(new[] { "Nothing even close to the coordinates you entered" }, shown);
+            Assert.Equal(1, Get<NumericUpDown>(form, "vertexVertexID").Value);
+        }
+
+        [Fact]
+        public void AboutShowsTheVersion() {
+            MeshForm form = Harness.Open();
+
+            Assert.Contains("Version: 0.088 Beta 1", Assert.Single(Harness.Click(form, "aboutToolStripMenuItem")));
+        }
+
+        [Fact]
+        public void AFloatFieldGivenTextRevertsToZero() {
+            MeshForm form = Modify(Harness.MshFile(), "Anchors");
+            var field = Get<TextBox>(form, "anchorPos00");
+            field.Text = "abc";
+
+            var shown = Harness.Dialogs(() => Harness.Raise(field, "OnLeave", EventArgs.Empty));
+
+            Assert.Equal(new[] { "Invalid Floating Point Value, reverting to 0.0" }, shown);
+            Assert.Equal("0.0", field.Text);
         }
     }
 }

@@ -207,7 +207,7 @@ namespace MeshManip
 			TreeNode tn = mshTree.SelectedNode;
 			if (tn == null) return;
 			while (tn.Level != 0) tn = tn.Parent;
-			for (int i = tn.Index; i < nextMesh; i++)
+			for (int i = tn.Index; i < nextMesh - 1; i++)
 				mshData[i] = mshData[i + 1];
 			nextMesh--;
 			if (nextMesh == 0) closeToolStripMenuItem.Enabled = false;

@@ -1,0 +1,86 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MeshManip.Tests {
+    public class MeshWeightTests {
+        // Edit > Modify on Group 0's Mesh 0 with 'strategy' picked in the mesh panel.
+        static MeshForm MeshPanel(string file, int strategy) {
+            MeshForm form = Harness.Open(file);
+            Harness.Click(form, Harness.Node(form, 0, "Groups", "Group 0", "Meshes", "Mesh 0"), "modifyToolStripMenuItem");
+            Harness.Get<ListBox>(form, "meshBoneStrategy").SelectedIndex = strategy;
+            return form;
+        }
+
+        static Msh.Weight[] Weights(MeshForm form) {
+            return Harness.Msh(form, 0).groups[0].meshes[0].weights;
+        }
+
+        [Fact]
+        public void EachVertexGoesToItsNearestBone() {
+            MeshForm form = MeshPanel(Harness.MshFile(), 1);
+            Harness.Get<NumericUpDown>(form, "meshMaterial").Value = 1;
+
+            Assert.Empty(Harness.Click(form, "meshUpdate"));
+
+            Assert.Equal(1, Harness.Msh(form, 0).groups[0].meshes[0].material);
+            Assert.Equal(new byte[] { 1, 2 }, Weights(form).Select(w => w.boneID[0]));
+            Assert.All(Weights(form), w => Assert.Equal(new[] { 1f, 0, 0, 0 }, w.strength));
+        }
+
+        [Fact]
+        public void AllVerticesGetTheSameBones() {
+            MeshForm form = MeshPanel(Harness.MshFile(), 2);
+            Harness.Get<ListBox>(form, "meshBone1").SelectedIndex = 2;
+            Harness.Get<TextBox>(form, "meshStrength1").Text = "0.75";
+            Harness.Get<ListBox>(form, "meshBone2").SelectedIndex = 1;
+            Harness.Get<TextBox>(form, "meshStrength2").Text = "0.25";
+
+            Harness.Click(form, "meshUpdate");
+
+            Assert.All(Weights(form), w => Assert.Equal(new byte[] { 2, 1, 0, 0 }, w.boneID));
+            Assert.All(Weights(form), w => Assert.Equal(new[] { 0.75f, 0.25f, 0, 0 }, w.strength));
+        }
+
+        [Fact]
+        public void EachVertexTakesTheWeightsOfTheDonorsClosestVertex() {
+            MeshForm form = MeshPanel(Harness.MshFile(), 3);
+            Harness.Get<OpenFileDialog>(form, "openFileDialog1").FileName = Harness.MshFile(weightBone: 2);
+
+            Assert.Empty(Harness.Click(form, "meshDonorPickFile", "meshUpdate"));
+
+            Assert.All(Weights(form), w => Assert.Equal(new byte[] { 2, 0, 0, 0 }, w.boneID));
+        }
+
+        [Fact]
+        public void TheFormulaWeighsBonesOnTheVertexsSideByDistance() {
+            MeshForm form = MeshPanel(Harness.MshFile(), 4);
+            Harness.Get<TextBox>(form, "meshMaxDistMult").Text = "2";
+
+            Harness.Click(form, "meshUpdate");
+            Assert.Equal(new[] { 1f, 0, 0, 0 }, Weights(form)[0].strength); // arm_l only: arm_r is on the other side
+
+            Harness.Get<CheckBox>(form, "meshAsymBones").Checked = true;
+            Harness.Click(form, "meshUpdate");
+            // arm_l at distance 1, arm_r at d = sqrt(6) within 1 * (1 + 2), dropping off to d + (d - 1) * 1.0:
+            // strengths 1/1 and 1/(2d - 1), normalised
+            Assert.Equal(new byte[] { 1, 2 }, Weights(form)[0].boneID.Take(2));
+            Assert.Equal(0.796, Weights(form)[0].strength[0], 3);
+            Assert.Equal(0.204, Weights(form)[0].strength[1], 3);
+
+            Harness.Get<TextBox>(form, "meshMaxDistMult").Text = "0.25";
+            Harness.Click(form, "meshUpdate");
+            Assert.Equal(new[] { 1f, 0, 0, 0 }, Weights(form)[0].strength); // arm_r beyond 1 * 1.25
+        }
+
+        [Fact]
+        public void WeightsOnAMshWithoutBonesAreRefused() {
+            MeshForm form = MeshPanel(Harness.MshFile(bones: false), 0);
+
+            var shown = Harness.Dialogs(() => Harness.Get<CheckBox>(form, "meshHasWeights").Checked = true);
+
+            Assert.Equal(new[] { "You need to enable bones to assign weights." }, shown);
+            Assert.False(Harness.Get<CheckBox>(form, "meshHasWeights").Checked);
+        }
+    }
+}
