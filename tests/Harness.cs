@@ -164,7 +164,7 @@ namespace MeshManip.Tests {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) => {
-                                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) {
                     FieldInfo text = open.GetType().GetField("msgbox_text", Any);
                     if (text != null)
                         texts.Add((string)text.GetValue(open));
