@@ -108,6 +108,13 @@ namespace MeshManip.Tests {
             return form;
         }
 
+        // A MeshForm with 'file' open and Edit > Modify clicked on the node reached by 'path' in it.
+        public static MeshForm Modify(string file, params string[] path) {
+            MeshForm form = Open(file);
+            Click(form, Node(form, 0, path), "modifyToolStripMenuItem");
+            return form;
+        }
+
         public static T Get<T>(object o, string field) {
             return (T)o.GetType().GetField(field, Any).GetValue(o);
         }

@@ -6,8 +6,7 @@ namespace MeshManip.Tests {
     public class MeshWeightTests {
         // Edit > Modify on Group 0's Mesh 0 with 'strategy' picked in the mesh panel.
         static MeshForm MeshPanel(string file, int strategy) {
-            MeshForm form = Harness.Open(file);
-            Harness.Click(form, Harness.Node(form, 0, "Groups", "Group 0", "Meshes", "Mesh 0"), "modifyToolStripMenuItem");
+            MeshForm form = Harness.Modify(file, "Groups", "Group 0", "Meshes", "Mesh 0");
             Harness.Get<ListBox>(form, "meshBoneStrategy").SelectedIndex = strategy;
             return form;
         }

@@ -5,26 +5,15 @@ using Xunit;
 
 namespace MeshManip.Tests {
     public class PanelTests {
-        static T Get<T>(MeshForm form, string field) {
-            return Harness.Get<T>(form, field);
-        }
-
-        // Edit > Modify on the node reached by 'path' in the first file.
-        static MeshForm Modify(string file, params string[] path) {
-            MeshForm form = Harness.Open(file);
-            Harness.Click(form, Harness.Node(form, 0, path), "modifyToolStripMenuItem");
-            return form;
-        }
-
         [Fact]
         public void TheBasicPanelSetsFlagsAndCreatesWhatIsTurnedOn() {
-            MeshForm form = Modify(Harness.MshFile(bones: false));
-            Get<CheckBox>(form, "basicHideHead").Checked = true;
-            Get<CheckBox>(form, "basicHasWall").Checked = true;
-            Get<CheckBox>(form, "basicHasDeformGroup").Checked = true;
-            Get<TextBox>(form, "transformCount").Text = "3";
-            Get<TextBox>(form, "basicAnchorCount").Text = "2";
-            Get<TextBox>(form, "roomCount").Text = "many";
+            MeshForm form = Harness.Modify(Harness.MshFile(bones: false));
+            Harness.Get<CheckBox>(form, "basicHideHead").Checked = true;
+            Harness.Get<CheckBox>(form, "basicHasWall").Checked = true;
+            Harness.Get<CheckBox>(form, "basicHasDeformGroup").Checked = true;
+            Harness.Get<TextBox>(form, "transformCount").Text = "3";
+            Harness.Get<TextBox>(form, "basicAnchorCount").Text = "2";
+            Harness.Get<TextBox>(form, "roomCount").Text = "many";
             Harness.Click(form, "basicUpdate");
             string saved = Harness.NewPath();
             Assert.Empty(Harness.SaveAs(form, Harness.Tree(form).Nodes[0], saved));
@@ -41,10 +30,10 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void TurningBonesOnLoadsTheDefaultSkeleton() {
-            MeshForm form = Modify(Harness.MshFile(bones: false));
+            MeshForm form = Harness.Modify(Harness.MshFile(bones: false));
             TreeNode file = Harness.Tree(form).Nodes[0];
 
-            Get<CheckBox>(form, "basicHasBones").Checked = true;
+            Harness.Get<CheckBox>(form, "basicHasBones").Checked = true;
             Harness.Click(form, "basicUpdate");
 
             string[] names = { "root", "spine", "arm_l", "arm_r", "leg_l", "leg_r" };
@@ -58,9 +47,9 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void ImagesAreRenamedAddedAndLongNamesRefused() {
-            MeshForm form = Modify(Harness.MshFile(), "Images");
-            var list = Get<ListBox>(form, "imageList");
-            var name = Get<TextBox>(form, "imageName");
+            MeshForm form = Harness.Modify(Harness.MshFile(), "Images");
+            var list = Harness.Get<ListBox>(form, "imageList");
+            var name = Harness.Get<TextBox>(form, "imageName");
 
             list.SelectedIndex = 1;
             Assert.Equal("tex1.tga", name.Text);
@@ -81,28 +70,28 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void EveryMaterialFieldIsShownAndWrittenBackAndNewAddsOne() {
-            MeshForm form = Modify(Harness.MshFile(), "Materials");
-            var list = Get<ListBox>(form, "materialList");
+            MeshForm form = Harness.Modify(Harness.MshFile(), "Materials");
+            var list = Harness.Get<ListBox>(form, "materialList");
             Msh msh = Harness.Msh(form, 0);
             Msh.Material before = msh.materials[1];
 
             list.SelectedIndex = 1;
-            Assert.Equal(2, Get<ComboBox>(form, "lightmapCombo").SelectedIndex); // 255: "None"
-            Assert.Equal(200, Get<NumericUpDown>(form, "materialFlatMapAlpha").Value);
+            Assert.Equal(2, Harness.Get<ComboBox>(form, "lightmapCombo").SelectedIndex); // 255: "None"
+            Assert.Equal(200, Harness.Get<NumericUpDown>(form, "materialFlatMapAlpha").Value);
             Harness.Click(form, "materialUpdate");
             Assert.Equal(before, msh.materials[1]);
 
-            Get<CheckBox>(form, "materialAlphaNotCombined").Checked = false;
-            Get<NumericUpDown>(form, "materialScrollUp").Value = 9;
-            Get<ComboBox>(form, "diffuseCombo").SelectedIndex = 2;
+            Harness.Get<CheckBox>(form, "materialAlphaNotCombined").Checked = false;
+            Harness.Get<NumericUpDown>(form, "materialScrollUp").Value = 9;
+            Harness.Get<ComboBox>(form, "diffuseCombo").SelectedIndex = 2;
             Harness.Click(form, "materialUpdate");
             Assert.False(msh.materials[1].alphaNotCombined);
             Assert.Equal(9, msh.materials[1].scrollUp);
             Assert.Equal(255, msh.materials[1].diffuse);
 
             list.SelectedIndex = 2;
-            Assert.False(Get<CheckBox>(form, "materialAlpha").Checked);
-            Get<ComboBox>(form, "environmentCombo").SelectedIndex = 1;
+            Assert.False(Harness.Get<CheckBox>(form, "materialAlpha").Checked);
+            Harness.Get<ComboBox>(form, "environmentCombo").SelectedIndex = 1;
             Harness.Click(form, "materialUpdate");
             Assert.Equal(3, msh.materialCount);
             Assert.Equal(1, msh.materials[2].environment);
@@ -110,11 +99,11 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void AGroupIsRenamed() {
-            MeshForm form = Modify(Harness.MshFile(), "Groups");
-            Get<ListBox>(form, "groupNameList").SelectedIndex = 1;
-            Assert.Equal("head", Get<TextBox>(form, "groupNameName").Text);
+            MeshForm form = Harness.Modify(Harness.MshFile(), "Groups");
+            Harness.Get<ListBox>(form, "groupNameList").SelectedIndex = 1;
+            Assert.Equal("head", Harness.Get<TextBox>(form, "groupNameName").Text);
 
-            Get<TextBox>(form, "groupNameName").Text = "hat";
+            Harness.Get<TextBox>(form, "groupNameName").Text = "hat";
             Assert.Empty(Harness.Click(form, "groupNameUpdate"));
 
             Assert.Equal("Group 1 hat", Harness.Node(form, 0, "Groups", "Group 1").Text);
@@ -122,8 +111,8 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void RenamingAGroupWithoutNameFlagsWarnsThatItWillNotBeSaved() {
-            MeshForm form = Modify(Harness.MshFile(names: false), "Groups");
-            Get<TextBox>(form, "groupNameName").Text = "hat";
+            MeshForm form = Harness.Modify(Harness.MshFile(names: false), "Groups");
+            Harness.Get<TextBox>(form, "groupNameName").Text = "hat";
 
             var shown = Harness.Click(form, "groupNameUpdate");
 
@@ -132,11 +121,11 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void AnAnchorsNameAndPositionsAreWrittenBack() {
-            MeshForm form = Modify(Harness.MshFile(), "Anchors");
-            Assert.Equal("3.5", Get<TextBox>(form, "anchorPos21").Text);
+            MeshForm form = Harness.Modify(Harness.MshFile(), "Anchors");
+            Assert.Equal("3.5", Harness.Get<TextBox>(form, "anchorPos21").Text);
 
-            Get<TextBox>(form, "anchorName").Text = "grip";
-            Get<TextBox>(form, "anchorPos21").Text = "-4.25";
+            Harness.Get<TextBox>(form, "anchorName").Text = "grip";
+            Harness.Get<TextBox>(form, "anchorPos21").Text = "-4.25";
             Harness.Click(form, "anchorUpdate");
 
             Msh.Anchor anchor = Harness.Msh(form, 0).anchors[0];
@@ -147,14 +136,14 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void TheVertexPanelShowsAndWritesAVertexsWeights() {
-            MeshForm form = Modify(Harness.MshFile(), "Groups", "Group 1", "Meshes", "Mesh 0", "Vertex Count");
-            Get<NumericUpDown>(form, "vertexVertexID").Value = 1;
-            Assert.Equal("2", Get<TextBox>(form, "vertexPosX").Text);
-            Assert.Equal(1, Get<ListBox>(form, "vertexBone1").SelectedIndex);
+            MeshForm form = Harness.Modify(Harness.MshFile(), "Groups", "Group 1", "Meshes", "Mesh 0", "Vertex Count");
+            Harness.Get<NumericUpDown>(form, "vertexVertexID").Value = 1;
+            Assert.Equal("2", Harness.Get<TextBox>(form, "vertexPosX").Text);
+            Assert.Equal(1, Harness.Get<ListBox>(form, "vertexBone1").SelectedIndex);
 
-            Get<ListBox>(form, "vertexBone2").SelectedIndex = 2;
-            Get<TextBox>(form, "vertexStrength1").Text = "0.5";
-            Get<TextBox>(form, "vertexStrength2").Text = "0.5";
+            Harness.Get<ListBox>(form, "vertexBone2").SelectedIndex = 2;
+            Harness.Get<TextBox>(form, "vertexStrength1").Text = "0.5";
+            Harness.Get<TextBox>(form, "vertexStrength2").Text = "0.5";
             Assert.Empty(Harness.Click(form, "vertexUpdate"));
 
             Msh.Weight weight = Harness.Msh(form, 0).groups[1].meshes[0].weights[1];
@@ -164,12 +153,12 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void StrengthsThatDoNotAddToOneAreSummedAndWarnedAbout() {
-            MeshForm form = Modify(Harness.MshFile(), "Groups", "Group 0", "Meshes", "Mesh 0", "Vertex Count");
-            Get<TextBox>(form, "vertexStrength1").Text = "0.5";
-            Get<TextBox>(form, "vertexStrength3").Text = "0.25";
+            MeshForm form = Harness.Modify(Harness.MshFile(), "Groups", "Group 0", "Meshes", "Mesh 0", "Vertex Count");
+            Harness.Get<TextBox>(form, "vertexStrength1").Text = "0.5";
+            Harness.Get<TextBox>(form, "vertexStrength3").Text = "0.25";
 
             Harness.Click(form, "vertexCalcStrengths");
-            Assert.Equal("0.75", Get<TextBox>(form, "vertexStrengthSum").Text);
+            Assert.Equal("0.75", Harness.Get<TextBox>(form, "vertexStrengthSum").Text);
             var shown = Harness.Click(form, "vertexUpdate");
 
             Assert.StartsWith("Warning: Your Bone Strengths don't add very closely to 1", Assert.Single(shown));
@@ -178,18 +167,18 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void ThePositionSearchPicksTheClosestVertexOrSaysNothingIsClose() {
-            MeshForm form = Modify(Harness.MshFile(), "Groups", "Group 0", "Meshes", "Mesh 0", "Vertex Count");
-            Get<TextBox>(form, "vertexPosX").Text = "1.8";
-            Get<TextBox>(form, "vertexPosY").Text = "2";
-            Get<TextBox>(form, "vertexPosZ").Text = "2.1";
+            MeshForm form = Harness.Modify(Harness.MshFile(), "Groups", "Group 0", "Meshes", "Mesh 0", "Vertex Count");
+            Harness.Get<TextBox>(form, "vertexPosX").Text = "1.8";
+            Harness.Get<TextBox>(form, "vertexPosY").Text = "2";
+            Harness.Get<TextBox>(form, "vertexPosZ").Text = "2.1";
             Assert.Empty(Harness.Click(form, "button1"));
-            Assert.Equal(1, Get<NumericUpDown>(form, "vertexVertexID").Value);
+            Assert.Equal(1, Harness.Get<NumericUpDown>(form, "vertexVertexID").Value);
 
-            Get<TextBox>(form, "vertexPosX").Text = "9";
+            Harness.Get<TextBox>(form, "vertexPosX").Text = "9";
             var shown = Harness.Click(form, "button1");
 
             Assert.Equal(new[] { "Nothing even close to the coordinates you entered" }, shown);
-            Assert.Equal(1, Get<NumericUpDown>(form, "vertexVertexID").Value);
+            Assert.Equal(1, Harness.Get<NumericUpDown>(form, "vertexVertexID").Value);
         }
 
         [Fact]
@@ -201,8 +190,8 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void AFloatFieldGivenTextRevertsToZero() {
-            MeshForm form = Modify(Harness.MshFile(), "Anchors");
-            var field = Get<TextBox>(form, "anchorPos00");
+            MeshForm form = Harness.Modify(Harness.MshFile(), "Anchors");
+            var field = Harness.Get<TextBox>(form, "anchorPos00");
             field.Text = "abc";
 
             var shown = Harness.Dialogs(() => Harness.Raise(field, "OnLeave", EventArgs.Empty));

@@ -24,14 +24,12 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void AMshWhoseRoomCountWasRaisedSavesWhole() {
-            MeshForm form = Harness.Open(Harness.MshFile());
-            TreeNode file = Harness.Tree(form).Nodes[0];
-            Harness.Click(form, file, "modifyToolStripMenuItem");
+            MeshForm form = Harness.Modify(Harness.MshFile());
             Harness.Get<TextBox>(form, "roomCount").Text = "2";
             Harness.Click(form, "basicUpdate");
             string saved = Harness.NewPath();
 
-            Assert.Empty(Harness.SaveAs(form, file, saved));
+            Assert.Empty(Harness.SaveAs(form, Harness.Tree(form).Nodes[0], saved));
 
             Msh read = Harness.Read(saved);
             Assert.Equal(2, read.rooms.Length);
