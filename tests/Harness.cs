@@ -17,7 +17,7 @@ namespace MeshManip.Tests {
         // mesh each (its material is its group's index, its vertices lie at (0,0,0) and (2,2,2)), group names (with
         // names), 1 anchor, 1 transform and 1 submesh name; with bones, 3 bones "root", "arm_l" at (-1,0,0) and "arm_r"
         // at (2,1,1), weights that put each vertex on weightBone alone, and a deform group.
-        public static string MshFile(bool bones = true, bool names = true, byte weightBone = 1) {
+        public static string MshFile(bool bones = true, bool names = true, byte weightBone = 1, float boneScale = 1) {
             var ms = new MemoryStream();
             var w = new BinaryWriter(ms);
             w.Write(10); w.Write(2); w.Write(2); w.Write(2);
@@ -49,7 +49,7 @@ namespace MeshManip.Tests {
             }
             if (bones) {
                 w.Write(6); w.Write(3);
-                Bone(w, "root", -1, 0, 0); Bone(w, "arm_l", 0, -1, 0); Bone(w, "arm_r", 0, 2, 1);
+                Bone(w, "root", -1, 0, 0); Bone(w, "arm_l", 0, -boneScale, 0); Bone(w, "arm_r", 0, 2 * boneScale, boneScale);
             }
             if (names) {
                 w.Write(Name("body")); w.Write(Name("head"));

@@ -17,13 +17,14 @@ namespace MeshManip.Tests {
 
         [Fact]
         public void EachVertexGoesToItsNearestBone() {
-            MeshForm form = MeshPanel(Harness.MshFile(), 1);
+            // vertex 0 lies 5 from arm_l and 12.2 from arm_r; vertex 1, 7.6 and 9.1
+            MeshForm form = MeshPanel(Harness.MshFile(boneScale: 5), 1);
             Harness.Get<NumericUpDown>(form, "meshMaterial").Value = 1;
 
             Assert.Empty(Harness.Click(form, "meshUpdate"));
 
             Assert.Equal(1, Harness.Msh(form, 0).groups[0].meshes[0].material);
-            Assert.Equal(new byte[] { 1, 2 }, Weights(form).Select(w => w.boneID[0]));
+            Assert.Equal(new byte[] { 1, 1 }, Weights(form).Select(w => w.boneID[0]));
             Assert.All(Weights(form), w => Assert.Equal(new[] { 1f, 0, 0, 0 }, w.strength));
         }
 

@@ -281,7 +281,7 @@ namespace MeshManip
 					{
 						sl.Clear();
 						for (int j = 1; j < mshData[currentMesh].boneCount; j++)
-							sl.Add(String.Format("{0} {1}",vectDist(mshData[currentMesh].bones[j].pos,mshData[currentMesh].groups[editGroup].meshes[editMesh].verticies[i].position),j), j);
+							sl.Add(String.Format("{0:000000.000000} {1}",vectDist(mshData[currentMesh].bones[j].pos,mshData[currentMesh].groups[editGroup].meshes[editMesh].verticies[i].position),j), j);
 						mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[i].boneID[0] = byte.Parse(sl.GetByIndex(0).ToString());
 						mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[i].strength[0] = 1;
 						mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[i].strength[1] = 0;
@@ -341,7 +341,7 @@ namespace MeshManip
 					for (int i = 0; i < mshData[currentMesh].groups[editGroup].meshes[editMesh].vertexCount; i++) {
 						sl.Clear();
 						for (int j = 1; j < mshData[currentMesh].boneCount; j++)
-							sl.Add(String.Format("{0} {1}", vectDist(mshData[currentMesh].bones[j].pos, mshData[currentMesh].groups[editGroup].meshes[editMesh].verticies[i].position), j), j);
+							sl.Add(String.Format("{0:000000.000000} {1}", vectDist(mshData[currentMesh].bones[j].pos, mshData[currentMesh].groups[editGroup].meshes[editMesh].verticies[i].position), j), j);
 						float[] distance = new float[4];
 						float totdist = 0;
 						String disttxt = sl.GetKey(0).ToString();
