@@ -16,7 +16,7 @@ namespace MeshManip.Tests {
         // A msh written the way Msh reads it: 2 images, 2 materials, a binding and a floor, 1 room, 2 groups of one
         // mesh each (its material is its group's index, its vertices lie at (0,0,0) and (2,2,2)), group names (with
         // names), 1 anchor, 1 transform and 1 submesh name; with bones, 3 bones "root", "arm_l" at (-1,0,0) and "arm_r"
-        // at (2,1,1), weights that put each vertex on weightBone alone, and a deform group.
+        // at (2,1,1), both times boneScale, weights that put each vertex on weightBone alone, and a deform group.
         public static string MshFile(bool bones = true, bool names = true, byte weightBone = 1, float boneScale = 1) {
             var ms = new MemoryStream();
             var w = new BinaryWriter(ms);
