@@ -380,7 +380,7 @@ namespace MeshManip {
                     tFlag = binReader.ReadByte();
                     materials[i].isTranslucent = (tFlag & 0x80) == 0x80;
                     materials[i].depthCue = (tFlag & 0x40) == 0x40;
-                    materials[i].unknownDrawMode = (tFlag & 0x20) == 0x2080; //weird value thats needed
+                    materials[i].unknownDrawMode = (tFlag & 0x20) == 0x20;
                     materials[i].noShadowUnder = (tFlag & 0x10) == 0x10;
                     materials[i].noLightmap = (tFlag & 0x08) == 0x08;
                     materials[i].hasUVMap = (tFlag & 0x04) == 0x04;
@@ -587,10 +587,12 @@ namespace MeshManip {
             catch (IOException e) {
                 MessageBox.Show("Error: End of File (" + basefile + ") reached before expected data could be read.\n" + e.ToString() +
                                 "\nPlease report this error and the file being read to ToolKeeper via a PM at http://www.modforum.example/", "msh read error");
+                mshFile = "";
             }
             catch (Exception e) {
                 MessageBox.Show("Error: " + e.ToString() + "\n" +
                     "Please report this error and the file being read (" + basefile + ") to ToolKeeper via a PM at http://www.modforum.example/");
+                mshFile = "";
             }
         }
 
@@ -1113,6 +1115,7 @@ namespace MeshManip {
                 //We must of had an IO error trying to write to disk. 
                 Console.WriteLine("Error writing to disk. Original error: " + e.Message);
                 Console.WriteLine("Stack Trace: " + e.StackTrace);
+                throw;
             }
         }
         public TreeNode ShowBasicMesh(BasicMesh mesh, string header, int lv1, int lv2, TreeNode n) {

@@ -16,8 +16,10 @@ namespace MeshManip.Tests {
         // A msh written the way Msh reads it: 2 images, 2 materials, a binding and a floor, 1 room, 2 groups of one
         // mesh each (its material is its group's index, its vertices lie at (0,0,0) and (2,2,2)), group names (with
         // names), 1 anchor, 1 transform and 1 submesh name; with bones, 3 bones "root", "arm_l" at (-1,0,0) and "arm_r"
-        // at (2,1,1), both times boneScale, weights that put each vertex on weightBone alone, and a deform group.
-        public static string MshFile(bool bones = true, bool names = true, byte weightBone = 1, float boneScale = 1) {
+        // at (2,1,1), both times boneScale, weights that put each vertex on weightBone alone, and a deform group;
+        // with cutAtBones, the file ends where its bones start. Every bit of each material's u7 flag byte is set.
+        public static string MshFile(bool bones = true, bool names = true, byte weightBone = 1, float boneScale = 1,
+                                     bool cutAtBones = false) {
             var ms = new MemoryStream();
             var w = new BinaryWriter(ms);
             w.Write(10); w.Write(2); w.Write(2); w.Write(2);
@@ -25,7 +27,7 @@ namespace MeshManip.Tests {
             w.Write(1); w.Write(1); w.Write(1); // transforms, submeshes, rooms
             w.Write(Name("tex0.tga")); w.Write(Name("tex1.tga"));
             for (int i = 0; i < 2; i++)
-                w.Write(new byte[] { 0, 1, 255, 255, 0x07, 1, 0, 1, 0, 1, 0, 1, 0, 200, 0xDF, 1, 2, 3, 4, 5, 6, 7, 8, 9 });
+                w.Write(new byte[] { 0, 1, 255, 255, 0x07, 1, 0, 1, 0, 1, 0, 1, 0, 200, 0xFF, 1, 2, 3, 4, 5, 6, 7, 8, 9 });
             BasicMesh(w); BasicMesh(w); // binding, floor
             w.Write(Name("hall")); BasicMesh(w);
             for (int g = 0; g < 2; g++) {
@@ -48,6 +50,8 @@ namespace MeshManip.Tests {
                     }
             }
             if (bones) {
+                if (cutAtBones)
+                    return Write(ms.ToArray());
                 w.Write(6); w.Write(3);
                 Bone(w, "root", -1, 0, 0); Bone(w, "arm_l", 0, -boneScale, 0); Bone(w, "arm_r", 0, 2 * boneScale, boneScale);
             }

@@ -31,6 +31,10 @@ namespace MeshManip.Tests {
         [Fact]
         public void AllVerticesGetTheSameBones() {
             MeshForm form = MeshPanel(Harness.MshFile(), 2);
+            var hasWeights = Harness.Get<CheckBox>(form, "meshHasWeights");
+            hasWeights.Checked = false;
+            hasWeights.Checked = true;
+            Assert.Equal(3, Harness.Get<ListBox>(form, "meshBone1").Items.Count);
             Harness.Get<ListBox>(form, "meshBone1").SelectedIndex = 2;
             Harness.Get<TextBox>(form, "meshStrength1").Text = "0.75";
             Harness.Get<ListBox>(form, "meshBone2").SelectedIndex = 1;
@@ -48,6 +52,14 @@ namespace MeshManip.Tests {
             Harness.Get<OpenFileDialog>(form, "openFileDialog1").FileName = Harness.MshFile(weightBone: 2);
 
             Assert.Empty(Harness.Click(form, "meshDonorPickFile", "meshUpdate"));
+
+            Assert.All(Weights(form), w => Assert.Equal(new byte[] { 2, 0, 0, 0 }, w.boneID));
+
+            // with no donor picked, Update asks for one
+            form = MeshPanel(Harness.MshFile(), 3);
+            Harness.Get<OpenFileDialog>(form, "openFileDialog1").FileName = Harness.MshFile(weightBone: 2);
+
+            Assert.Empty(Harness.Click(form, "meshUpdate"));
 
             Assert.All(Weights(form), w => Assert.Equal(new byte[] { 2, 0, 0, 0 }, w.boneID));
         }
@@ -71,6 +83,31 @@ namespace MeshManip.Tests {
             Harness.Get<TextBox>(form, "meshMaxDistMult").Text = "0.25";
             Harness.Click(form, "meshUpdate");
             Assert.Equal(new[] { 1f, 0, 0, 0 }, Weights(form)[0].strength); // arm_r beyond 1 * 1.25
+        }
+
+        [Fact]
+        public void TheFormulasStrengthsAddToOne() {
+            // both arm bones on vertex 0: arm_l takes it whole
+            MeshForm form = MeshPanel(Harness.MshFile(boneScale: 0), 4);
+            Harness.Click(form, "meshUpdate");
+            Assert.Equal(new[] { 1f, 0, 0, 0 }, Weights(form)[0].strength);
+
+            // the default skeleton: vertex 0 lies 0.2 from leg_l and leg_r, 1 from spine, 1.58 from arm_l;
+            // two bones kept share it evenly
+            form = Harness.Modify(Harness.MshFile(bones: false));
+            Harness.Get<CheckBox>(form, "basicHasBones").Checked = true;
+            Harness.Click(form, "basicUpdate");
+            Harness.Click(form, Harness.Node(form, 0, "Groups", "Group 0", "Meshes", "Mesh 0"), "modifyToolStripMenuItem");
+            Harness.Get<CheckBox>(form, "meshHasWeights").Checked = true;
+            Harness.Get<ListBox>(form, "meshBoneStrategy").SelectedIndex = 4;
+            Harness.Get<CheckBox>(form, "meshAsymBones").Checked = true;
+            Harness.Get<TextBox>(form, "meshMaxDistMult").Text = "10";
+            Harness.Get<NumericUpDown>(form, "meshMaxBones").Value = 2;
+            Harness.Click(form, "meshUpdate");
+
+            Assert.Equal(new byte[] { 4, 5 }, Weights(form)[0].boneID.Take(2));
+            Assert.Equal(0.5, Weights(form)[0].strength[0], 3);
+            Assert.Equal(0.5, Weights(form)[0].strength[1], 3);
         }
 
         [Fact]

@@ -107,6 +107,12 @@ namespace MeshManip.Tests {
             Assert.Empty(Harness.Click(form, "groupNameUpdate"));
 
             Assert.Equal("Group 1 hat", Harness.Node(form, 0, "Groups", "Group 1").Text);
+
+            Harness.Get<TextBox>(form, "groupNameName").Text = new string('x', 33);
+            var shown = Harness.Click(form, "groupNameUpdate");
+
+            Assert.Equal(new[] { "Error: Group name too long, 32 characters max." }, shown);
+            Assert.Equal("hat", Msh.StrFromByteArray(Harness.Msh(form, 0).groups[1].name));
         }
 
         [Fact]
@@ -132,6 +138,12 @@ namespace MeshManip.Tests {
             Assert.Equal("grip", Msh.StrFromByteArray(anchor.name));
             Assert.Equal(-4.25f, anchor.position[2][1]);
             Assert.Equal(5.5f, anchor.position[3][2]);
+
+            Harness.Get<TextBox>(form, "anchorName").Text = new string('x', 33);
+            var shown = Harness.Click(form, "anchorUpdate");
+
+            Assert.Equal(new[] { "Error: Anchor name too long, 32 characters max." }, shown);
+            Assert.Equal("grip", Msh.StrFromByteArray(Harness.Msh(form, 0).anchors[0].name));
         }
 
         [Fact]

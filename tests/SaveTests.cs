@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -34,6 +35,20 @@ namespace MeshManip.Tests {
             Msh read = Harness.Read(saved);
             Assert.Equal(2, read.rooms.Length);
             Assert.Equal("hall", Msh.StrFromByteArray(read.rooms[0].name));
+        }
+
+        [Fact]
+        public void AMshThatCannotBeWrittenWholeSaysSoAndIsNotMarkedSaved() {
+            // read up to its bones, so its anchor, transform and submesh name are missing
+            string cut = Harness.MshFile(cutAtBones: true);
+            MeshForm form = Harness.Open();
+            Harness.Dialogs(() => form.readAFile(cut));
+            TreeNode file = Harness.Tree(form).Nodes[0];
+
+            var shown = Harness.SaveAs(form, file, Harness.NewPath());
+
+            Assert.StartsWith("Error: Could not write file to disk.", Assert.Single(shown));
+            Assert.NotEqual(Color.White, file.BackColor);
         }
     }
 }

@@ -159,6 +159,11 @@ namespace MeshManip
 
 		private void groupNameUpdate_Click(object sender, System.EventArgs e)
 		{
+			if (groupNameName.Text.Length > 32)
+			{
+				MessageBox.Show("Error: Group name too long, 32 characters max.");
+				return;
+			}
 			mshData[currentMesh].groups[groupNameList.SelectedIndex].name = Msh.StrToByteArray(groupNameName.Text);
 			currentNode.BackColor = Color.Yellow;
 			mshData[currentMesh].ShowMeshTree(currentNode);
@@ -185,6 +190,11 @@ namespace MeshManip
 
 		private void anchorUpdate_Click(object sender, System.EventArgs e)
 		{
+			if (anchorName.Text.Length > 32)
+			{
+				MessageBox.Show("Error: Anchor name too long, 32 characters max.");
+				return;
+			}
 			mshData[currentMesh].anchors[anchorList.SelectedIndex].name = Msh.StrToByteArray(anchorName.Text);
 			mshData[currentMesh].anchors[anchorList.SelectedIndex].position[0][0] = Safe.ParseSingle(anchorPos00.Text);
 			mshData[currentMesh].anchors[anchorList.SelectedIndex].position[0][1] = Safe.ParseSingle(anchorPos01.Text);
@@ -304,7 +314,7 @@ namespace MeshManip
 					}
 				}
 				else if (meshBoneStrategy.SelectedIndex == 3) {
-					if (mshDonor.mshFile == "") {
+					if (mshDonor == null || mshDonor.mshFile == "") {
 						if (openFileDialog1.ShowDialog() == DialogResult.OK) {
 							mshDonor = new Msh(openFileDialog1.FileName);
 							if (mshDonor.mshFile == "") {
@@ -368,7 +378,8 @@ namespace MeshManip
 								else {
 									distance[k] = distance[k] + (distance[k] - temp) * Safe.ParseSingle(meshDropOffRatio.Text);
 									if (distance[k] != 0) distance[k] = 1 / distance[k];
-									totdist += distance[k];
+									else distance[k] = 1;
+									if (k < meshMaxBones.Value) totdist += distance[k];
 								}
 								k++;
 							}
@@ -399,6 +410,10 @@ namespace MeshManip
 				}
 				else {
 					meshCalculateWeightsGroup.Enabled = true;
+					meshBone1.Items.Clear();
+					meshBone2.Items.Clear();
+					meshBone3.Items.Clear();
+					meshBone4.Items.Clear();
 					for (int i = 0; i < mshData[currentMesh].boneCount; i++) {
 						meshBone1.Items.Add(i + " " + Msh.StrFromByteArray(mshData[currentMesh].bones[i].name));
 						meshBone2.Items.Add(i + " " + Msh.StrFromByteArray(mshData[currentMesh].bones[i].name));
