@@ -171,7 +171,7 @@ namespace MeshManip
 			this.label39 = new System.Windows.Forms.Label();
 			this.groupBox5 = new System.Windows.Forms.GroupBox();
 			this.label42 = new System.Windows.Forms.Label();
-			this.button1 = new System.Windows.Forms.Button();
+			this.vertexFindNearest = new System.Windows.Forms.Button();
 			this.label41 = new System.Windows.Forms.Label();
 			this.vertexPosZ = new System.Windows.Forms.TextBox();
 			this.vertexPosY = new System.Windows.Forms.TextBox();
@@ -1639,7 +1639,7 @@ namespace MeshManip
 			this.label39.Text = "Bone";
 			// groupBox5
 			this.groupBox5.Controls.Add(this.label42);
-			this.groupBox5.Controls.Add(this.button1);
+			this.groupBox5.Controls.Add(this.vertexFindNearest);
 			this.groupBox5.Controls.Add(this.label41);
 			this.groupBox5.Controls.Add(this.vertexPosZ);
 			this.groupBox5.Controls.Add(this.vertexPosY);
@@ -1660,14 +1660,14 @@ namespace MeshManip
 			this.label42.Size = new System.Drawing.Size(132, 26);
 			this.label42.TabIndex = 16;
 			this.label42.Text = "Enter Blender coordinates \r\nof a Vertex and:";
-			// button1
-			this.button1.Location = new System.Drawing.Point(162, 50);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 40);
-			this.button1.TabIndex = 15;
-			this.button1.Text = "Find Nearest\r\nVertex";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			// vertexFindNearest
+			this.vertexFindNearest.Location = new System.Drawing.Point(162, 50);
+			this.vertexFindNearest.Name = "vertexFindNearest";
+			this.vertexFindNearest.Size = new System.Drawing.Size(75, 40);
+			this.vertexFindNearest.TabIndex = 15;
+			this.vertexFindNearest.Text = "Find Nearest\r\nVertex";
+			this.vertexFindNearest.UseVisualStyleBackColor = true;
+			this.vertexFindNearest.Click += new System.EventHandler(this.vertexFindNearest_Click);
 			// label41
 			this.label41.AutoSize = true;
 			this.label41.Location = new System.Drawing.Point(56, 13);

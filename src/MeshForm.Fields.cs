@@ -177,7 +177,7 @@ namespace MeshManip
 		private System.Windows.Forms.Label label31;
 		private System.Windows.Forms.NumericUpDown meshMaxBones;
 		private System.Windows.Forms.Label label26;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button vertexFindNearest;
 		private System.Windows.Forms.Label label42;
 		private System.Windows.Forms.GroupBox meshPickDonorGroup;
 		private System.Windows.Forms.Button meshDonorPickFile;

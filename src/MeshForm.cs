@@ -138,7 +138,7 @@ namespace MeshManip
         }
 
         // Verticies button
-        private void button1_Click(object sender, EventArgs e)
+        private void vertexFindNearest_Click(object sender, EventArgs e)
         {
             float shortest = 1;
             int closestVertex = 0;

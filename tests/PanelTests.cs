@@ -183,11 +183,11 @@ namespace MeshManip.Tests {
             Harness.Get<TextBox>(form, "vertexPosX").Text = "1.8";
             Harness.Get<TextBox>(form, "vertexPosY").Text = "2";
             Harness.Get<TextBox>(form, "vertexPosZ").Text = "2.1";
-            Assert.Empty(Harness.Click(form, "button1"));
+            Assert.Empty(Harness.Click(form, "vertexFindNearest"));
             Assert.Equal(1, Harness.Get<NumericUpDown>(form, "vertexVertexID").Value);
 
             Harness.Get<TextBox>(form, "vertexPosX").Text = "9";
-            var shown = Harness.Click(form, "button1");
+            var shown = Harness.Click(form, "vertexFindNearest");
 
             Assert.Equal(new[] { "Nothing even close to the coordinates you entered" }, shown);
             Assert.Equal(1, Harness.Get<NumericUpDown>(form, "vertexVertexID").Value);
