@@ -23,8 +23,7 @@ namespace MeshManip
             {
                 if(c.GetType() == typeof(Panel))
                 {
-                    Panel p = (Panel) c;
-                    p.Visible = false;
+                    c.Visible = false;
                 }
             }
         }

@@ -230,10 +230,10 @@ namespace MeshManip
 			vertexPosX.Text = (mshData[currentMesh].groups[editGroup].meshes[editMesh].verticies[id].position.X).ToString();
 			vertexPosY.Text = (mshData[currentMesh].groups[editGroup].meshes[editMesh].verticies[id].position.Y).ToString();
 			vertexPosZ.Text = (mshData[currentMesh].groups[editGroup].meshes[editMesh].verticies[id].position.Z).ToString();
-			vertexBone1.SetSelected((int)(mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].boneID[0]), true);
-			vertexBone2.SetSelected((int)(mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].boneID[1]), true);
-			vertexBone3.SetSelected((int)(mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].boneID[2]), true);
-			vertexBone4.SetSelected((int)(mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].boneID[3]), true);
+			vertexBone1.SetSelected(mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].boneID[0], true);
+			vertexBone2.SetSelected(mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].boneID[1], true);
+			vertexBone3.SetSelected(mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].boneID[2], true);
+			vertexBone4.SetSelected(mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].boneID[3], true);
 			vertexStrength1.Text = (mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].strength[0]).ToString();
 			vertexStrength2.Text = (mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].strength[1]).ToString();
 			vertexStrength3.Text = (mshData[currentMesh].groups[editGroup].meshes[editMesh].weights[id].strength[2]).ToString();

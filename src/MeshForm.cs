@@ -40,14 +40,14 @@ namespace MeshManip
                 meshDonorFile.Text = mshDonor.basefile;
                 if (mshDonor.mshFile.Equals(""))
                     return;
-                meshDonorGroup.Maximum = (decimal) (mshDonor.groupCount - 1);
+                meshDonorGroup.Maximum = mshDonor.groupCount - 1;
                 if (editGroup < meshDonorGroup.Maximum)
-                    meshDonorGroup.Value = (decimal) editGroup;
+                    meshDonorGroup.Value = editGroup;
                 else
                     meshDonorGroup.Value = 0;
-                meshDonorMesh.Maximum = (decimal) (mshDonor.groups[(int) meshDonorGroup.Value].meshCount - 1);
+                meshDonorMesh.Maximum = mshDonor.groups[(int) meshDonorGroup.Value].meshCount - 1;
                 if (editMesh < meshDonorMesh.Maximum)
-                    meshDonorMesh.Value = (decimal) editMesh;
+                    meshDonorMesh.Value = editMesh;
                 else
                     meshDonorMesh.Value = 0;
             }
@@ -180,14 +180,14 @@ namespace MeshManip
             }
             meshDonorFile.Text = mshDonor.basefile;
             
-            meshDonorGroup.Maximum = (decimal) (mshDonor.groupCount - 1);
+            meshDonorGroup.Maximum = mshDonor.groupCount - 1;
             if (editGroup < meshDonorGroup.Maximum)
-                meshDonorGroup.Value = (decimal) editGroup;
+                meshDonorGroup.Value = editGroup;
             else
                 meshDonorGroup.Value = 0;
-            meshDonorMesh.Maximum = (decimal) (mshDonor.groups[(int) meshDonorGroup.Value].meshCount - 1);
+            meshDonorMesh.Maximum = mshDonor.groups[(int) meshDonorGroup.Value].meshCount - 1;
             if (editMesh < meshDonorMesh.Maximum)
-                meshDonorMesh.Value = (decimal) editMesh;
+                meshDonorMesh.Value = editMesh;
             else
                 meshDonorMesh.Value = 0;
         }
@@ -197,7 +197,7 @@ namespace MeshManip
             if (mshDonor.mshFile.Equals(""))
                 return;
             int index = (int) meshDonorGroup.Value;
-            meshDonorMesh.Maximum = (decimal) (mshDonor.groups[index].meshCount - 1);
+            meshDonorMesh.Maximum = mshDonor.groups[index].meshCount - 1;
             if (meshDonorMesh.Value >= meshDonorMesh.Maximum)
                 return;
             meshDonorMesh.Value = new decimal(0);
@@ -207,7 +207,7 @@ namespace MeshManip
         {
             float diff = max - min;
                 if (diff == 0.0)
-                    return (ushort) 0;
+                    return 0;
             float num = ushort.MaxValue / diff;
                 return (ushort) ((value - min) * num);
         }
@@ -294,8 +294,7 @@ namespace MeshManip
             var txt = (TextBox)sender;
             try
             {
-                float temp;
-                temp = float.Parse(txt.Text);
+                float.Parse(txt.Text);
             }
             catch (Exception except)
             {
