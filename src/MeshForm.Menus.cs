@@ -85,14 +85,17 @@ namespace MeshManip
 
                 try
                 {
-                    if (File.Exists(name)) File.Delete(name);
-                    bw = new BinaryWriter(File.Create(name));
+                    // Write into memory first, so a failed write leaves the file on disk as it was.
+                    MemoryStream ms = new MemoryStream();
+                    bw = new BinaryWriter(ms);
                     
                     // Go to the Root node.
                     while (tn.Level != 0)
                         tn = tn.Parent;
                     
                     mshData[tn.Index].WriteMsh(bw);
+                    if (File.Exists(name)) File.Delete(name);
+                    File.WriteAllBytes(name, ms.ToArray());
                     tn.BackColor = Color.White;
                     
                 }
@@ -669,12 +672,14 @@ namespace MeshManip
 
             if (!mshData[tn.Index].hasMesh2 && basicHasMesh2.Checked) mshData[tn.Index].mesh2 = new Msh.BasicMesh();
             mshData[tn.Index].hasMesh2 = basicHasMesh2.Checked;
-            if (byte.Parse(basicAnchorCount.Text) > mshData[tn.Index].anchorCount)
+            byte i4;
+            byte.TryParse(basicAnchorCount.Text, out i4);
+            if (i4 > mshData[tn.Index].anchorCount)
             {
-                Msh.Anchor[] row = new Msh.Anchor[byte.Parse(basicAnchorCount.Text)];
+                Msh.Anchor[] row = new Msh.Anchor[i4];
                 if (mshData[tn.Index].anchorCount != 0)
                     mshData[tn.Index].anchors.CopyTo(row, 0);
-                for (int i = mshData[tn.Index].anchorCount; i < byte.Parse(basicAnchorCount.Text); i++)
+                for (int i = mshData[tn.Index].anchorCount; i < i4; i++)
                 {
                     row[i] = new Msh.Anchor();
                     row[i].name = new byte[32];
@@ -686,7 +691,7 @@ namespace MeshManip
                 }
                 mshData[tn.Index].anchors = row;
             }
-            mshData[tn.Index].anchorCount = byte.Parse(basicAnchorCount.Text);
+            mshData[tn.Index].anchorCount = i4;
             
             tn.BackColor = Color.Yellow;
             mshData[tn.Index].ShowMeshTree(tn);

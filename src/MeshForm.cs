@@ -41,12 +41,12 @@ namespace MeshManip
                 if (mshDonor.mshFile.Equals(""))
                     return;
                 meshDonorGroup.Maximum = mshDonor.groupCount - 1;
-                if (editGroup < meshDonorGroup.Maximum)
+                if (editGroup <= meshDonorGroup.Maximum)
                     meshDonorGroup.Value = editGroup;
                 else
                     meshDonorGroup.Value = 0;
                 meshDonorMesh.Maximum = mshDonor.groups[(int) meshDonorGroup.Value].meshCount - 1;
-                if (editMesh < meshDonorMesh.Maximum)
+                if (editMesh <= meshDonorMesh.Maximum)
                     meshDonorMesh.Value = editMesh;
                 else
                     meshDonorMesh.Value = 0;
@@ -181,12 +181,12 @@ namespace MeshManip
             meshDonorFile.Text = mshDonor.basefile;
             
             meshDonorGroup.Maximum = mshDonor.groupCount - 1;
-            if (editGroup < meshDonorGroup.Maximum)
+            if (editGroup <= meshDonorGroup.Maximum)
                 meshDonorGroup.Value = editGroup;
             else
                 meshDonorGroup.Value = 0;
             meshDonorMesh.Maximum = mshDonor.groups[(int) meshDonorGroup.Value].meshCount - 1;
-            if (editMesh < meshDonorMesh.Maximum)
+            if (editMesh <= meshDonorMesh.Maximum)
                 meshDonorMesh.Value = editMesh;
             else
                 meshDonorMesh.Value = 0;
@@ -217,8 +217,9 @@ namespace MeshManip
         private void scaleUpdate_Click(object sender, EventArgs e)
         {
             float scaleX, scaleY, scaleZ;
-            float min = -32767;
-            float max = 32767;
+            // Msh reads a normal as (stored - 32767) / 8000, so this range writes it back the same way.
+            float min = -32767f / 8000;
+            float max = 32768f / 8000;
 
             try
             {
@@ -229,7 +230,7 @@ namespace MeshManip
             }
             catch (Exception except)
             {
-                Console.WriteLine("Exception - StackTrace: ", except.StackTrace);
+                Console.WriteLine("Exception - StackTrace: {0}", except.StackTrace);
                 MessageBox.Show("Could not parse one of your scaling factors");
                 return;
             }
@@ -265,11 +266,13 @@ namespace MeshManip
                         mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].position.Z *= scaleZ;
                         mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].posZ = EncodeUInt16(mshData[currentMesh].groups[groupid].meshes[meshid].minPos.Z, mshData[currentMesh].groups[groupid].meshes[meshid].maxPos.Z, mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].position.Z);
                         
-                        mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.X *= scaleX;
+                        // A normal scales by the inverse factors, then is made unit length again.
+                        mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.X /= scaleX;
+                        mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.Y /= scaleY;
+                        mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.Z /= scaleZ;
+                        mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal = Vector3.Normalize(mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal);
                         mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normX = EncodeUInt16(min, max, mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.X);
-                        mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.Y *= scaleY;
                         mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normY = EncodeUInt16(min, max, mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.Y);
-                        mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.Z *= scaleZ;
                         mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normZ = EncodeUInt16(min, max, mshData[currentMesh].groups[groupid].meshes[meshid].verticies[vertexid].normal.Z);   
                     }
                 }
@@ -298,7 +301,7 @@ namespace MeshManip
             }
             catch (Exception except)
             {
-                Console.WriteLine("Exception - StackTrace: ", except.StackTrace);
+                Console.WriteLine("Exception - StackTrace: {0}", except.StackTrace);
                 MessageBox.Show("Invalid Floating Point Value, reverting to 0.0");
                 txt.Text = "0.0";
             }

@@ -55,6 +55,13 @@ namespace MeshManip.Tests {
 
             Assert.All(Weights(form), w => Assert.Equal(new byte[] { 2, 0, 0, 0 }, w.boneID));
 
+            // editing the last group, the pick starts at the donor's same group
+            form = Harness.Modify(Harness.MshFile(), "Groups", "Group 1", "Meshes", "Mesh 0");
+            Harness.Get<ListBox>(form, "meshBoneStrategy").SelectedIndex = 3;
+            Harness.Get<OpenFileDialog>(form, "openFileDialog1").FileName = Harness.MshFile();
+            Harness.Click(form, "meshDonorPickFile");
+            Assert.Equal(1, Harness.Get<NumericUpDown>(form, "meshDonorGroup").Value);
+
             // with no donor picked, Update asks for one
             form = MeshPanel(Harness.MshFile(), 3);
             Harness.Get<OpenFileDialog>(form, "openFileDialog1").FileName = Harness.MshFile(weightBone: 2);

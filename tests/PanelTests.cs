@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -26,6 +27,11 @@ namespace MeshManip.Tests {
             Assert.Equal(new[] { "hand", "" }, read.anchors.Select(a => Msh.StrFromByteArray(a.name)));
             Assert.Equal(0, read.roomCount);
             Assert.Contains("Wall", Harness.Tree(form).Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            // an anchor count that is not a number is read as 0, as the other counts are
+            Harness.Get<TextBox>(form, "basicAnchorCount").Text = "many";
+            Harness.Click(form, Harness.Tree(form).Nodes[0], "basicUpdate");
+            Assert.Equal(0, Harness.Msh(form, 0).anchorCount);
         }
 
         [Fact]
@@ -206,10 +212,16 @@ namespace MeshManip.Tests {
             var field = Harness.Get<TextBox>(form, "anchorPos00");
             field.Text = "abc";
 
+            TextWriter stdout = Console.Out;
+            var console = new StringWriter();
+            Console.SetOut(console);
+
             var shown = Harness.Dialogs(() => Harness.Raise(field, "OnLeave", EventArgs.Empty));
+            Console.SetOut(stdout);
 
             Assert.Equal(new[] { "Invalid Floating Point Value, reverting to 0.0" }, shown);
             Assert.Equal("0.0", field.Text);
+            Assert.Contains("Parse", console.ToString()); // the stack trace is logged
         }
     }
 }

@@ -49,6 +49,13 @@ namespace MeshManip.Tests {
 
             Assert.StartsWith("Error: Could not write file to disk.", Assert.Single(shown));
             Assert.NotEqual(Color.White, file.BackColor);
+
+            // saved over an existing file, that file is kept as it was
+            string existing = Harness.MshFile();
+            byte[] before = File.ReadAllBytes(existing);
+            Harness.Get<SaveFileDialog>(form, "saveFileDialog1").OverwritePrompt = false; // the dialog's own question
+            Harness.SaveAs(form, file, existing);
+            Assert.Equal(before, File.ReadAllBytes(existing));
         }
     }
 }
