@@ -285,8 +285,9 @@ namespace MeshManip {
         private ASCIIEncoding enc = new ASCIIEncoding();
 
         public Msh(string filePath) {
+            BinaryReader binReader = null;
             try {
-                BinaryReader binReader = new BinaryReader(File.OpenRead(filePath));
+                binReader = new BinaryReader(File.OpenRead(filePath));
                 mshFile = filePath;
                 char[] meshSplitter = { '\\' };
                 string[] parts = filePath.Split(meshSplitter);
@@ -588,11 +589,13 @@ namespace MeshManip {
                 MessageBox.Show("Error: End of File (" + basefile + ") reached before expected data could be read.\n" + e.ToString() +
                                 "\nPlease report this error and the file being read to ToolKeeper via a PM at http://www.modforum.example/", "msh read error");
                 mshFile = "";
+                if (binReader != null) binReader.Close();
             }
             catch (Exception e) {
                 MessageBox.Show("Error: " + e.ToString() + "\n" +
                     "Please report this error and the file being read (" + basefile + ") to ToolKeeper via a PM at http://www.modforum.example/");
                 mshFile = "";
+                if (binReader != null) binReader.Close();
             }
         }
 
@@ -1025,7 +1028,6 @@ namespace MeshManip {
                         bw.Write(groups[i].matrix[j]);
                     for (int j = 0; j < 3; j++)
                         bw.Write(groups[i].pos[j]);
-                    size += 52;
                     if (groups[i].hasU2) {
                         bw.Write(groups[i].u2);
                     }

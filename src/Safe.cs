@@ -11,7 +11,7 @@ namespace MeshManip
 			}
 			catch (System.FormatException e)
 			{
-				Console.WriteLine("Exception - StackTrace: ", e.StackTrace);
+				Console.WriteLine("Exception - StackTrace: {0}", e.StackTrace);
 				return 0f;
 			}
         }
@@ -23,7 +23,7 @@ namespace MeshManip
 			}
 			catch (System.FormatException e)
 			{
-				Console.WriteLine("Exception - StackTrace: ", e.StackTrace);
+				Console.WriteLine("Exception - StackTrace: {0}", e.StackTrace);
 				return 0;
 			}
         }

@@ -159,6 +159,20 @@ namespace MeshManip.Tests {
             });
         }
 
+        // Runs 'action'; returns what it wrote to the console.
+        public static string ConsoleOut(Action action) {
+            TextWriter stdout = Console.Out;
+            var written = new StringWriter();
+            Console.SetOut(written);
+            try {
+                action();
+            }
+            finally {
+                Console.SetOut(stdout);
+            }
+            return written.ToString();
+        }
+
         // Raises a control's event through its On... method, as Windows Forms does.
         public static void Raise(Control control, string method, EventArgs e) {
             typeof(Control).GetMethod(method, Any).Invoke(control, new object[] { e });

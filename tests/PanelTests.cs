@@ -1,5 +1,5 @@
 using System;
-using System.IO;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -15,7 +15,7 @@ namespace MeshManip.Tests {
             Harness.Get<TextBox>(form, "transformCount").Text = "3";
             Harness.Get<TextBox>(form, "basicAnchorCount").Text = "2";
             Harness.Get<TextBox>(form, "roomCount").Text = "many";
-            Harness.Click(form, "basicUpdate");
+            Assert.Contains("Parse", Harness.ConsoleOut(() => Harness.Click(form, "basicUpdate"))); // with its stack trace
             string saved = Harness.NewPath();
             Assert.Empty(Harness.SaveAs(form, Harness.Tree(form).Nodes[0], saved));
 
@@ -212,16 +212,12 @@ namespace MeshManip.Tests {
             var field = Harness.Get<TextBox>(form, "anchorPos00");
             field.Text = "abc";
 
-            TextWriter stdout = Console.Out;
-            var console = new StringWriter();
-            Console.SetOut(console);
-
-            var shown = Harness.Dialogs(() => Harness.Raise(field, "OnLeave", EventArgs.Empty));
-            Console.SetOut(stdout);
+            List<string> shown = null;
+            string logged = Harness.ConsoleOut(() => shown = Harness.Dialogs(() => Harness.Raise(field, "OnLeave", EventArgs.Empty)));
 
             Assert.Equal(new[] { "Invalid Floating Point Value, reverting to 0.0" }, shown);
             Assert.Equal("0.0", field.Text);
-            Assert.Contains("Parse", console.ToString()); // the stack trace is logged
+            Assert.Contains("Parse", logged); // the stack trace is logged
         }
     }
 }
